@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace NNmarket
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class Kontrolki
+    {
+    }
+}
