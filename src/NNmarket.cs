@@ -67,6 +67,31 @@ namespace NNmarket
             ZGCwykres.AxisChange();
         }
         #endregion
+        #region zaznaczanie kupna i sprzedazy na wykresie
+        /// <summary>
+        /// The left button marks a buy and the right one a sell on the day of the price point
+        /// nearest the click, then redraws the chart.
+        /// </summary>
+        bool zg1_MouseDownEvent(ZedGraphControl sender, MouseEventArgs e)
+        {
+            startPt = new PointF(e.X, e.Y);
+            if (sender.GraphPane.CurveList.Count == 0 || !sender.GraphPane.FindNearestPoint(startPt, sender.GraphPane.CurveList[0], out dragCurve, out dragIndex))
+            {
+                return false;
+            }
+            startPair = dragCurve.Points[dragIndex];
+            if (e.Button == MouseButtons.Left)
+            {
+                KupnoKlik.Add(startPair.X);
+            }
+            if (e.Button == MouseButtons.Right)
+            {
+                SprzedazKlik.Add(startPair.X);
+            }
+            wykres();
+            return true;
+        }
+        #endregion
         /// <summary>
         /// Appends to the combo without clearing it, so callers must clear it first. It throws if
         /// no company names are found, because of NazwyFirm[0].
@@ -776,6 +801,10 @@ namespace NNmarket
                             {
                                 month = "0" + month;
                             }
+                        if (System.Convert.ToInt32(day) < 10)
+                            {
+                                day = "0" + day;
+                            }
                         string testa = year + month + day;
                         
                         TablicaNotowandatas[j] =testa;
@@ -949,7 +978,7 @@ namespace NNmarket
             try
             {
                 TabliceWejcie.Add(Wskazniki.SMA(TablicaNotowanZamkniecie, System.Convert.ToInt32(txtParametrWskaznika.Text)));
-                lbWybraneWejscia.Items.Add("SMA" + txtParametrWskaznika.Text);
+                lbWybraneWejscia.Items.Add("SMAw" + txtParametrWskaznika.Text);
             }
             catch
             {
@@ -963,7 +992,7 @@ namespace NNmarket
             try
             {
                 TabliceWejcie.Add(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(txtParametrWskaznika.Text)));
-                lbWybraneWejscia.Items.Add("ROC" + txtParametrWskaznika.Text);
+                lbWybraneWejscia.Items.Add("ROCw" + txtParametrWskaznika.Text);
             }
             catch
             {
@@ -977,7 +1006,7 @@ namespace NNmarket
             try
             {
                 TabliceWejcie.Add(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(txtParametrWskaznika.Text)));
-                lbWybraneWejscia.Items.Add("CCI" + txtParametrWskaznika.Text);
+                lbWybraneWejscia.Items.Add("CCIw" + txtParametrWskaznika.Text);
             }
             catch
             {
@@ -991,7 +1020,7 @@ namespace NNmarket
             try
             {
                 TabliceWejcie.Add(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(txtParametrWskaznika.Text)));
-                lbWybraneWejscia.Items.Add("ATR" + txtParametrWskaznika.Text);
+                lbWybraneWejscia.Items.Add("ATRw" + txtParametrWskaznika.Text);
             }
             catch
             {
@@ -1005,7 +1034,7 @@ namespace NNmarket
             try
             {
                 TabliceWejcie.Add(Wskazniki.RSI(TablicaNotowanZamkniecie, System.Convert.ToInt32(txtParametrWskaznika.Text)));
-                lbWybraneWejscia.Items.Add("RSI" + txtParametrWskaznika.Text);
+                lbWybraneWejscia.Items.Add("RSIw" + txtParametrWskaznika.Text);
             }
             catch
             {
@@ -1019,7 +1048,7 @@ namespace NNmarket
             try
             {
                 TabliceWejcie.Add(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(txtParametrWskaznika.Text)));
-                lbWybraneWejscia.Items.Add("SO" + txtParametrWskaznika.Text);
+                lbWybraneWejscia.Items.Add("SOw" + txtParametrWskaznika.Text);
             }
             catch
             {
@@ -2404,7 +2433,7 @@ namespace NNmarket
                                                                                         if (x1 == "SMAw")
                                                                                         {
                                                                                             TabliceWejcie.Add(Wskazniki.SMA(TablicaNotowanZamkniecie, wsk));
-                                                                                            lbWybraneWejscia.Items.Add("SMAs" + wsk);
+                                                                                            lbWybraneWejscia.Items.Add("SMAw" + wsk);
                                                                                         }
                                                                                         else
                                                                                         {
@@ -2418,7 +2447,7 @@ namespace NNmarket
                                                                                                 if (x1 == "ROCw")
                                                                                                 {
                                                                                                     TabliceWejcie.Add(Wskazniki.ROC(TablicaNotowanZamkniecie, wsk));
-                                                                                                    lbWybraneWejscia.Items.Add("ROCs" + wsk);
+                                                                                                    lbWybraneWejscia.Items.Add("ROCw" + wsk);
                                                                                                 }
                                                                                                 else
                                                                                                 {
@@ -2432,7 +2461,7 @@ namespace NNmarket
                                                                                                         if (x1 == "CCIw")
                                                                                                         {
                                                                                                             TabliceWejcie.Add(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk));
-                                                                                                            lbWybraneWejscia.Items.Add("CCIs" + wsk);
+                                                                                                            lbWybraneWejscia.Items.Add("CCIw" + wsk);
                                                                                                         }
                                                                                                         else
                                                                                                         {
@@ -2446,7 +2475,7 @@ namespace NNmarket
                                                                                                                 if (x1 == "ATRw")
                                                                                                                 {
                                                                                                                     TabliceWejcie.Add(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk));
-                                                                                                                    lbWybraneWejscia.Items.Add("ATRs" + wsk);
+                                                                                                                    lbWybraneWejscia.Items.Add("ATRw" + wsk);
                                                                                                                 }
                                                                                                                 else
                                                                                                                 {
@@ -2460,7 +2489,7 @@ namespace NNmarket
                                                                                                                         if (x1 == "RSIw")
                                                                                                                         {
                                                                                                                             TabliceWejcie.Add(Wskazniki.RSI(TablicaNotowanZamkniecie, wsk));
-                                                                                                                            lbWybraneWejscia.Items.Add("RSIs" + wsk);
+                                                                                                                            lbWybraneWejscia.Items.Add("RSIw" + wsk);
                                                                                                                         }
                                                                                                                         else
                                                                                                                         {
@@ -2474,7 +2503,7 @@ namespace NNmarket
                                                                                                                                 if (x == "SOw")
                                                                                                                                 {
                                                                                                                                     TabliceWejcie.Add(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk));
-                                                                                                                                    lbWybraneWejscia.Items.Add("SOs" + wsk);
+                                                                                                                                    lbWybraneWejscia.Items.Add("SOw" + wsk);
                                                                                                                                 }
                                                                                                                                 else
                                                                                                                                 {

@@ -452,8 +452,8 @@ namespace NNmarket
 
 
         /// <summary>
-        /// Reads line 1 as the buy profile. The loop skips the last field, so a line written by
-        /// ZapiszProfil loses its final value. The reader is read to the end and not closed.
+        /// Reads line 1 as the buy profile, every field of it. The reader is read to the end and
+        /// not closed.
         /// </summary>
         public static List<double> WczytajProfilKup(StreamReader srImput, FileStream fsOutput)
         {
@@ -466,7 +466,7 @@ namespace NNmarket
                 String[] parts = Regex.Split(str, ";");
                 if (iter == 0)
                 {
-                    for (int i = 0; i < parts.Length - 1; i++)
+                    for (int i = 0; i < parts.Length; i++)
                     {
 
                         Lista.Add(Convert.ToDouble(parts[i]));
@@ -481,8 +481,7 @@ namespace NNmarket
 
 
         /// <summary>
-        /// Reads line 2 as the sell profile and drops the last field in the same way as the buy
-        /// reader.
+        /// Reads line 2 as the sell profile in the same way as the buy reader.
         /// </summary>
         public static List<double> WczytajProfilSprzedaj(StreamReader srImput, FileStream fsOutput)
         {
@@ -495,7 +494,7 @@ namespace NNmarket
                 String[] parts = Regex.Split(str, ";");
                 if (iter == 1)
                 {
-                    for (int i = 0; i < parts.Length - 1; i++)
+                    for (int i = 0; i < parts.Length; i++)
                     {
 
                         Lista.Add(Convert.ToDouble(parts[i]));
