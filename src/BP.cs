@@ -41,8 +41,8 @@ namespace NNmarket
         public int Ilewarstw = 0;
         const double WspolczynnikMomentum = 0.5;
         static Random los = new Random();
-        List<double[]> DaneWejsciowe = new List<double[]>();
-        double[] DaneWyjsciowe = new double[0];
+        List<double[]> DaneWejsciowe;
+        double[] DaneWyjsciowe;
         int dzienPropagacji;
 
         #region budowa sieci

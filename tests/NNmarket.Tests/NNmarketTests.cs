@@ -223,6 +223,12 @@ namespace NNmarket.Tests
             wiersze = File.ReadAllLines(tester);
             Assert.Equal(60, wiersze.Length);
             Assert.Equal(okno.TablicaNotowanZamkniecie[240] + ";" + okno.TablicaNotowanOtwarcie[240] + ";" + okno.predykcja[240], wiersze[0]);
+            string walid = Plik(".csv");
+            KliknijZPlikiem(okno, "btnZapisWalid", "sfdWynikiCaly", walid);
+            Assert.Equal(80, File.ReadAllLines(walid).Length);
+            string testowy = Plik(".csv");
+            KliknijZPlikiem(okno, "btnZapiszWyniki", "sfdWynikiCaly", testowy);
+            Assert.Equal(1 + 60, File.ReadAllLines(testowy).Length);
         }
 
         static BP Siec(NNmarket okno)

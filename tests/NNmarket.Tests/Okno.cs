@@ -45,8 +45,8 @@ namespace NNmarket.Tests
         }
 
         /// <summary>
-        /// Clicks a button whose handler opens the form's file dialog, and answers that dialog
-        /// with the given path as a person would: types it and presses the dialog's button.
+        /// Clicks a button whose handler opens one of the form's file dialogs, and answers Mono's
+        /// dialog with the given path as a person would: types it and presses its open/save button.
         /// </summary>
         public static void KliknijZPlikiem(Form okno, string przycisk, string dialog, string sciezka)
         {
