@@ -190,7 +190,7 @@ namespace NNmarket
         public void WczytajWagi(List<double[]> w1, List<double[]> w2, List<double[]> w3)
         {
             List<double[]>[] warstwy = { w1, w2, w3 };
-            for (int w = 1; w <= 3 && w < Neuron.Length; w++)
+            for (int w = 1; w < Neuron.Length; w++)
             {
                 if (warstwy[w - 1].Count == 0)
                 {
