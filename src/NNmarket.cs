@@ -1309,6 +1309,7 @@ namespace NNmarket
 
             sfdProfil.Filter = cbxNazwaSpolki.SelectedItem + "|*." + cbxNazwaSpolki.SelectedItem;
             sfdProfil.Title = "Zapisz profil kup/sprzedaj";
+            sfdProfil.FileName = "";
             sfdProfil.ShowDialog();
             double[] kup = KupnoKlik.ToArray();
             double[] sprzed = SprzedazKlik.ToArray();
@@ -1342,6 +1343,7 @@ namespace NNmarket
             opfWczytajProfil.InitialDirectory = "schematy";
             opfWczytajProfil.Filter = cbxNazwaSpolki.SelectedItem + "|*." + cbxNazwaSpolki.SelectedItem;
             opfWczytajProfil.Title = "Zapisz profil kup/sprzedaj";
+            opfWczytajProfil.FileName = "";
             opfWczytajProfil.ShowDialog();
             // Both lists are cleared before the dialog result is checked, so cancelling also drops
             // the current marks.
@@ -1442,6 +1444,7 @@ namespace NNmarket
 
             sfdZapiszSygnaly.Filter = "csv|*.csv";
             sfdZapiszSygnaly.Title = "Zapisz Sygnaly";
+            sfdZapiszSygnaly.FileName = "";
             sfdZapiszSygnaly.ShowDialog();
             List<string> nazwywejsc1 = new List<string>();
             for (int l = 0; l < lbWybraneWejscia.Items.Count; l++)
@@ -1481,6 +1484,7 @@ namespace NNmarket
 
             sfdWyniki.Filter = "csv|*.csv";
             sfdWyniki.Title = "Zapisz Wyniki";
+            sfdWyniki.FileName = "";
             sfdWyniki.ShowDialog();
             List<string> nazwywejsc1 = new List<string>();
             for (int l = 0; l < lbWybraneWejscia.Items.Count; l++)
@@ -1520,6 +1524,7 @@ namespace NNmarket
 
             sfdWynikiCaly.Filter = "csv|*.csv";
             sfdWynikiCaly.Title = "Zapisz Wyniki";
+            sfdWynikiCaly.FileName = "";
             sfdWynikiCaly.ShowDialog();
             List<string> nazwywejsc1 = new List<string>();
             for (int l = 0; l < lbWybraneWejscia.Items.Count; l++)
@@ -1840,7 +1845,7 @@ namespace NNmarket
         private void btnDoucz_Click(object sender, EventArgs e)
         {
             txtInfo.Text = "";
-            if (TabliceWejcie.Count == 0)
+            if (TabliceWejcie.Count == 0 || siec.Ilewarstw == 0)
             {
                 txtInfo.Text = "Najperw musisz nauczyć sieć by ją douczać ";
                 return;
@@ -2147,6 +2152,7 @@ namespace NNmarket
             }
             sfdZapiszSiec.Filter = "csv|*.csv";
             sfdZapiszSiec.Title = "Zapisz siec";
+            sfdZapiszSiec.FileName = "";
             sfdZapiszSiec.ShowDialog();
             if (sfdZapiszSiec.FileName != "")
             {
@@ -2744,6 +2750,7 @@ namespace NNmarket
 
             sfdWynikiCaly.Filter = "csv|*.csv";
             sfdWynikiCaly.Title = "Zapisz Wyniki Tester";
+            sfdWynikiCaly.FileName = "";
             sfdWynikiCaly.ShowDialog();
 
             #region zapis testowe testera
@@ -2779,6 +2786,7 @@ namespace NNmarket
 
             sfdWynikiCaly.Filter = "csv|*.csv";
             sfdWynikiCaly.Title = "Zapisz Wyniki Tester";
+            sfdWynikiCaly.FileName = "";
             sfdWynikiCaly.ShowDialog();
 
             #region zapis testowe testera

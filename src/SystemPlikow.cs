@@ -149,20 +149,26 @@ namespace NNmarket
             string linia;
             FileStream fs = new FileStream(Sciezka, FileMode.Open, FileAccess.Read);
             StreamReader sr = new StreamReader(fs);
-            while ((linia = sr.ReadLine()) != null)
+            try
             {
-                // The added comma makes a six-field row still give seven parts, with the last one
-                // empty.
-                String str = linia + ",";
-                String[] parts = Regex.Split(str, ",");
-                for (int i = 0; i <= 6; i++)
+                while ((linia = sr.ReadLine()) != null)
                 {
-                    list.Add(parts[i]);
+                    // The added comma makes a six-field row still give seven parts, with the last
+                    // one empty.
+                    String str = linia + ",";
+                    String[] parts = Regex.Split(str, ",");
+                    for (int i = 0; i <= 6; i++)
+                    {
+                        list.Add(parts[i]);
 
+                    }
                 }
             }
-            sr.Close();
-            fs.Close();
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
 
             string[] stringArray = list.ToArray();
             List<double> Lista = new List<double>();
@@ -230,18 +236,24 @@ namespace NNmarket
             string linia;
             FileStream fs = new FileStream(Sciezka, FileMode.Open, FileAccess.Read);
             StreamReader sr = new StreamReader(fs);
-            while ((linia = sr.ReadLine()) != null)
+            try
             {
-                String str = linia + ",";
-                String[] parts = Regex.Split(str, ",");
-                for (int i = 0; i < 6; i++)
+                while ((linia = sr.ReadLine()) != null)
                 {
-                    list.Add(parts[i]);
+                    String str = linia + ",";
+                    String[] parts = Regex.Split(str, ",");
+                    for (int i = 0; i < 6; i++)
+                    {
+                        list.Add(parts[i]);
 
+                    }
                 }
             }
-            sr.Close();
-            fs.Close();
+            finally
+            {
+                sr.Close();
+                fs.Close();
+            }
             // After reversing, position 0 of each six-field group is the original last field. That
             // is why the indexes below count from the end: volume is 0 and open is 4.
             list.Reverse();

@@ -29,7 +29,7 @@ namespace NNmarket
                 // When the SMA is flat (the difference is 0), both branches run, and the sell test
                 // can overwrite a buy. The last index is never assigned and stays 0.
                 if (SMA[i - 1] - SMA[i] >= 0) {
-                    if ((SMA[i] < Notowania[i] && SMA[i] < Notowania[i]) && SMA[i - 1] < Notowania[i]) {
+                    if ((SMA[i] < Notowania[i] && Notowania[i - 1] < Notowania[i]) && SMA[i - 1] < Notowania[i]) {
                         osy = 1;
                     }
                 }
@@ -37,7 +37,7 @@ namespace NNmarket
                     if ((SMA[i] > Notowania[i] && Notowania[i - 1] > Notowania[i]) && SMA[i - 1] > Notowania[i]) {
                         osy = -1;
                     }
-                } else osy = 0;
+                }
                 signal[i] = osy;
             }
 
@@ -212,10 +212,10 @@ namespace NNmarket
 
             double[] stat4 = new double[wzrost.Length];
             double stal = (double)1.0 / Convert.ToDouble(okres);
-            // The average gain is seeded with the net close change over the first okres bars. The
-            // average loss is seeded with the mean absolute change, so their ratio falls in [-1,
-            // 1], and stat7 maps that ratio onto 0..100.
-            stat4[okres] = Zamkniecie[okres] - Zamkniecie[1];
+            // The average change is seeded with the mean close change over the first okres bars,
+            // and the average absolute change with the mean absolute change, so their ratio falls
+            // in [-1, 1], and stat7 maps that ratio onto 0..100.
+            stat4[okres] = (Zamkniecie[okres] - Zamkniecie[0]) / Convert.ToDouble(okres);
             double aver1r = 0;
             for (int i = okres+1; i < stat4.Length; i++) {
                 // Wilder smoothing with a factor of 1/okres. For example, with okres = 14 each

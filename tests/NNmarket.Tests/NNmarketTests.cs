@@ -182,6 +182,10 @@ namespace NNmarket.Tests
             okno.SprzedazKlik.AddRange(sprzedaj);
             string plik = Plik("." + Kontrolka<ComboBox>(okno, "cbxNazwaSpolki").Text);
             KliknijZPlikiem(okno, "btnZapiszSygnaly", "sfdProfil", plik);
+            string zapisany = File.ReadAllText(plik);
+            okno.KupnoKlik.Add(okno.TablicaNotowandata[90]);
+            KliknijZPlikiem(okno, "btnZapiszSygnaly", "sfdProfil", null);
+            Assert.Equal(zapisany, File.ReadAllText(plik));
             okno.KupnoKlik.Clear();
             okno.SprzedazKlik.Clear();
 
@@ -260,6 +264,8 @@ namespace NNmarket.Tests
             Assert.Contains("Najpierw musisz nauczyć sieć lub  ją wczytać", Info(okno));
 
             Przygotuj(okno, warstwy);
+            Kliknij(okno, "btnDoucz");
+            Assert.StartsWith("Najperw musisz nauczyć sieć by ją douczać", Info(okno));
             Kliknij(okno, "btnUcz");
             Assert.Equal("", Info(okno));
             Assert.Equal(ileWarstw, Siec(okno).Ilewarstw);

@@ -46,7 +46,8 @@ namespace NNmarket.Tests
 
         /// <summary>
         /// Clicks a button whose handler opens one of the form's file dialogs, and answers Mono's
-        /// dialog with the given path as a person would: types it and presses its open/save button.
+        /// dialog with the given path as a person would: types it and presses its open/save button,
+        /// or, for no path, its cancel button.
         /// </summary>
         public static void KliknijZPlikiem(Form okno, string przycisk, string dialog, string sciezka)
         {
@@ -60,7 +61,7 @@ namespace NNmarket.Tests
                 {
                     zegar.Stop();
                     Pole<ComboBox>(plik, "fileNameComboBox").Text = sciezka;
-                    Pole<Button>(plik, "openSaveButton").PerformClick();
+                    Pole<Button>(plik, sciezka == null ? "cancelButton" : "openSaveButton").PerformClick();
                 }
             };
             zegar.Start();

@@ -36,6 +36,7 @@ namespace NNmarket.Tests
             Assert.All(Wskazniki.RSI(plaskie, 5).Skip(6), r => Assert.Equal(50, r));
             double[] rosnace = Enumerable.Range(1, 20).Select(i => (double)i).ToArray();
             Assert.Equal(100, Wskazniki.RSI(rosnace, 2)[19], 9);
+            Assert.All(Wskazniki.RSI(rosnace, 14).Skip(14), r => Assert.Equal(100, r, 9));
 
             double[] max = { 10, 12, 11, 11 };
             double[] min = { 8, 9, 7, 9 };
@@ -51,6 +52,11 @@ namespace NNmarket.Tests
         [Fact]
         public void SygnalyWskaznikowPrzeciecieIPotwierdzenie()
         {
+            // A buy needs a falling SMA with the price above it and rising; a sell is its mirror.
+            double[] kupno = { 10, 2, 8, 9 };
+            Assert.Equal(new double[] { 0, 0, 1, 0 }, Wskazniki.SygnalySMA(kupno, Wskazniki.SMA(kupno, 2)));
+            double[] sprzedaz = { 2, 10, 4, 3 };
+            Assert.Equal(new double[] { 0, 0, -1, 0 }, Wskazniki.SygnalySMA(sprzedaz, Wskazniki.SMA(sprzedaz, 2)));
             double[] sma = { 3, 3, 3, 3, 3 };
             Assert.Equal(new double[] { 0, 0, 1, 0, 0 }, Wskazniki.SygnalySMA2(new double[] { 5, 5, 1, 1, 1 }, sma));
             Assert.Equal(new double[] { 0, 0, -1, 0, 0 }, Wskazniki.SygnalySMA2(new double[] { 1, 1, 5, 5, 5 }, sma));
