@@ -26,8 +26,9 @@ namespace NNmarket
             double[] signal = new double[Notowania.Length];
             for (int i = 1; i < Notowania.Length - 1; i++) {
                 double osy = 0;
-                // When the SMA is flat (the difference is 0), both branches run, and the sell test
-                // can overwrite a buy. The last index is never assigned and stays 0.
+                // When the SMA is flat (the difference is 0), both branches run; the price cannot
+                // be above and below the SMA at once, so at most one sets the signal. The last
+                // index is never assigned and stays 0.
                 if (SMA[i - 1] - SMA[i] >= 0) {
                     if ((SMA[i] < Notowania[i] && Notowania[i - 1] < Notowania[i]) && SMA[i - 1] < Notowania[i]) {
                         osy = 1;
@@ -191,9 +192,9 @@ namespace NNmarket
             for (int i = 1; i < Zamkniecie.Length; i++) {
                 wzrost[i] = Zamkniecie[i] - Zamkniecie[i - 1];
             }
-            // This loop overwrites the first okres changes in place with their absolute values.
-            // After it, stat4 smooths those entries as absolute values, while later entries keep
-            // their sign. This needs Zamkniecie.Length > okres.
+            // This loop overwrites the first okres changes in place with their absolute values,
+            // whose sum seeds stat5. The smoothing uses only later entries, which keep their
+            // sign. This needs Zamkniecie.Length > okres.
             for (int i = 1; i < okres + 1; i++) {
                 wzrost[i] = Math.Abs(wzrost[i]);
                 sum += wzrost[i];
