@@ -29,9 +29,7 @@ namespace NNmarket
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.ZGCwykres = new
-
-                ZedGraph.ZedGraphControl();
+            this.ZGCwykres = new ZedGraph.ZedGraphControl();
             this.flpRynek = new System.Windows.Forms.FlowLayoutPanel();
             this.rbPL = new System.Windows.Forms.RadioButton();
             this.rbUSA = new System.Windows.Forms.RadioButton();
@@ -61,7 +59,7 @@ namespace NNmarket
             this.lblATR = new System.Windows.Forms.Label();
             this.lblRSI = new System.Windows.Forms.Label();
             this.lblSO = new System.Windows.Forms.Label();
-            this.button1btnSMAdodajw = new System.Windows.Forms.Button();
+            this.btnSMAdodajw = new System.Windows.Forms.Button();
             this.btnSMAdodajs = new System.Windows.Forms.Button();
             this.btnROCdodajw = new System.Windows.Forms.Button();
             this.btnROCdodajs = new System.Windows.Forms.Button();
@@ -447,15 +445,15 @@ namespace NNmarket
             this.lblSO.TabIndex = 26;
             this.lblSO.Text = "SO";
             // 
-            // button1btnSMAdodajw
+            // btnSMAdodajw
             // 
-            this.button1btnSMAdodajw.Location = new System.Drawing.Point(946, 36);
-            this.button1btnSMAdodajw.Name = "button1btnSMAdodajw";
-            this.button1btnSMAdodajw.Size = new System.Drawing.Size(25, 20);
-            this.button1btnSMAdodajw.TabIndex = 27;
-            this.button1btnSMAdodajw.Text = "W";
-            this.button1btnSMAdodajw.UseVisualStyleBackColor = true;
-            this.button1btnSMAdodajw.Click += new System.EventHandler(this.button1btnSMAdodajw_Click);
+            this.btnSMAdodajw.Location = new System.Drawing.Point(946, 36);
+            this.btnSMAdodajw.Name = "btnSMAdodajw";
+            this.btnSMAdodajw.Size = new System.Drawing.Size(25, 20);
+            this.btnSMAdodajw.TabIndex = 27;
+            this.btnSMAdodajw.Text = "W";
+            this.btnSMAdodajw.UseVisualStyleBackColor = true;
+            this.btnSMAdodajw.Click += new System.EventHandler(this.btnSMAdodajw_Click);
             // 
             // btnSMAdodajs
             // 
@@ -1193,7 +1191,7 @@ namespace NNmarket
             this.btnZapisWalid.TabIndex = 100;
             this.btnZapisWalid.Text = "Zapis Walid";
             this.btnZapisWalid.UseVisualStyleBackColor = true;
-            this.btnZapisWalid.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnZapisWalid.Click += new System.EventHandler(this.btnZapisWalid_Click);
             // 
             // NNmarket
             // 
@@ -1273,7 +1271,7 @@ namespace NNmarket
             this.Controls.Add(this.btnROCdodajs);
             this.Controls.Add(this.btnROCdodajw);
             this.Controls.Add(this.btnSMAdodajs);
-            this.Controls.Add(this.button1btnSMAdodajw);
+            this.Controls.Add(this.btnSMAdodajw);
             this.Controls.Add(this.lblSO);
             this.Controls.Add(this.lblRSI);
             this.Controls.Add(this.lblATR);
@@ -1342,7 +1340,7 @@ namespace NNmarket
         private System.Windows.Forms.Label lblATR;
         private System.Windows.Forms.Label lblRSI;
         private System.Windows.Forms.Label lblSO;
-        private System.Windows.Forms.Button button1btnSMAdodajw;
+        private System.Windows.Forms.Button btnSMAdodajw;
         private System.Windows.Forms.Button btnSMAdodajs;
         private System.Windows.Forms.Button btnROCdodajw;
         private System.Windows.Forms.Button btnROCdodajs;

@@ -45,7 +45,7 @@ namespace NNmarket
             cbxRodzajWykresu.Text = "Punkty";
             cbxIleWarstw.Text = "2 warstwy ukryte";
             InitGraph();
-            ZGCwykres.MouseDownEvent +=new ZedGraphControl.ZedMouseEventHandler(zg1_MouseDownEvent);
+            ZGCwykres.MouseDownEvent +=new ZedGraphControl.ZedMouseEventHandler(ZGCwykres_MouseDownEvent);
         }
         #region inicjalizacja wykresu
         void InitGraph()
@@ -72,7 +72,7 @@ namespace NNmarket
         /// The left button marks a buy and the right one a sell on the day of the price point
         /// nearest the click, then redraws the chart.
         /// </summary>
-        bool zg1_MouseDownEvent(ZedGraphControl sender, MouseEventArgs e)
+        bool ZGCwykres_MouseDownEvent(ZedGraphControl sender, MouseEventArgs e)
         {
             startPt = new PointF(e.X, e.Y);
             if (sender.GraphPane.CurveList.Count == 0 || !sender.GraphPane.FindNearestPoint(startPt, sender.GraphPane.CurveList[0], out dragCurve, out dragIndex))
@@ -972,7 +972,7 @@ namespace NNmarket
         #endregion
 
         #region dodawanie wejsc parametry wskaznikow
-        private void button1btnSMAdodajw_Click(object sender, EventArgs e)
+        private void btnSMAdodajw_Click(object sender, EventArgs e)
         {
             txtInfo.Text = "";
             try
@@ -2773,7 +2773,7 @@ namespace NNmarket
             #endregion
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btnZapisWalid_Click(object sender, EventArgs e)
         {
             txtInfo.Text = "";
             int odcietetest = (TablicaNotowanZamkniecie.Length / 100) * System.Convert.ToInt32(txtOdciecieTrybUczenia.Text);
@@ -2809,8 +2809,6 @@ namespace NNmarket
             #endregion
 
         }
-
-        public delegate bool ZedMouseEventHandler(ZedGraphControl control, MouseEventArgs e);
 
     }
 }

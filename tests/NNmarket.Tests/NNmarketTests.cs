@@ -129,7 +129,7 @@ namespace NNmarket.Tests
         {
             NNmarket okno = Otworz();
             List<double[]> wejscia = Pole<List<double[]>>(okno, "TabliceWejcie");
-            Kliknij(okno, "button1btnSMAdodajw");
+            Kliknij(okno, "btnSMAdodajw");
             Kliknij(okno, "btnSMAdodajs");
             Kliknij(okno, "btnZamknw");
             Kliknij(okno, "btnN2w");
@@ -246,7 +246,7 @@ namespace NNmarket.Tests
             Kontrolka<TextBox>(okno, "txtIloscCykliUczenia").Text = "3";
             Kontrolka<ComboBox>(okno, "cbxIleWarstw").Text = warstwy;
             Kontrolka<TextBox>(okno, "txtParametrWskaznika").Text = "10";
-            Kliknij(okno, "button1btnSMAdodajw");
+            Kliknij(okno, "btnSMAdodajw");
             Kontrolka<TextBox>(okno, "txtParametrWskaznika").Text = "6";
             Kliknij(okno, "btnSOdodajw");
             Kliknij(okno, "btnRSIdodajs");
