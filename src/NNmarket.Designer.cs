@@ -38,7 +38,7 @@ namespace NNmarket
             this.txtOptymalizujOgranicznik = new System.Windows.Forms.TextBox();
             this.btnOptymalizuj = new System.Windows.Forms.Button();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.rbSyknalyKS = new System.Windows.Forms.RadioButton();
+            this.rbSygnalyKS = new System.Windows.Forms.RadioButton();
             this.rbSygnalyAT = new System.Windows.Forms.RadioButton();
             this.rbProsteNN = new System.Windows.Forms.RadioButton();
             this.rbKupNN = new System.Windows.Forms.RadioButton();
@@ -50,7 +50,7 @@ namespace NNmarket
             this.chbautosygnaly = new System.Windows.Forms.CheckBox();
             this.chbfiltr = new System.Windows.Forms.CheckBox();
             this.txtIloscPunktowNaWykresie = new System.Windows.Forms.TextBox();
-            this.chbtrubUczenia = new System.Windows.Forms.CheckBox();
+            this.chbTrybUczenia = new System.Windows.Forms.CheckBox();
             this.txtOdciecieTrybUczenia = new System.Windows.Forms.TextBox();
             this.lbWybraneWejscia = new System.Windows.Forms.ListBox();
             this.lblSMA = new System.Windows.Forms.Label();
@@ -72,7 +72,7 @@ namespace NNmarket
             this.btnSOdodajw = new System.Windows.Forms.Button();
             this.btnSOdodajs = new System.Windows.Forms.Button();
             this.chbTrwaloscSygnalow = new System.Windows.Forms.CheckBox();
-            this.txtxTrwaloscSygnalowParametr = new System.Windows.Forms.TextBox();
+            this.txtTrwaloscSygnalowParametr = new System.Windows.Forms.TextBox();
             this.lblSygnalySwiece = new System.Windows.Forms.Label();
             this.lblt1 = new System.Windows.Forms.Label();
             this.lblt2 = new System.Windows.Forms.Label();
@@ -234,24 +234,24 @@ namespace NNmarket
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.Controls.Add(this.rbSyknalyKS);
+            this.flowLayoutPanel1.Controls.Add(this.rbSygnalyKS);
             this.flowLayoutPanel1.Controls.Add(this.rbSygnalyAT);
             this.flowLayoutPanel1.Location = new System.Drawing.Point(13, 616);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new System.Drawing.Size(176, 26);
             this.flowLayoutPanel1.TabIndex = 7;
             // 
-            // rbSyknalyKS
+            // rbSygnalyKS
             // 
-            this.rbSyknalyKS.AutoSize = true;
-            this.rbSyknalyKS.Checked = true;
-            this.rbSyknalyKS.Location = new System.Drawing.Point(3, 3);
-            this.rbSyknalyKS.Name = "rbSyknalyKS";
-            this.rbSyknalyKS.Size = new System.Drawing.Size(84, 17);
-            this.rbSyknalyKS.TabIndex = 0;
-            this.rbSyknalyKS.TabStop = true;
-            this.rbSyknalyKS.Text = "Sygnaly K/S";
-            this.rbSyknalyKS.UseVisualStyleBackColor = true;
+            this.rbSygnalyKS.AutoSize = true;
+            this.rbSygnalyKS.Checked = true;
+            this.rbSygnalyKS.Location = new System.Drawing.Point(3, 3);
+            this.rbSygnalyKS.Name = "rbSygnalyKS";
+            this.rbSygnalyKS.Size = new System.Drawing.Size(84, 17);
+            this.rbSygnalyKS.TabIndex = 0;
+            this.rbSygnalyKS.TabStop = true;
+            this.rbSygnalyKS.Text = "Sygnaly K/S";
+            this.rbSygnalyKS.UseVisualStyleBackColor = true;
             // 
             // rbSygnalyAT
             // 
@@ -362,18 +362,18 @@ namespace NNmarket
             this.txtIloscPunktowNaWykresie.Size = new System.Drawing.Size(73, 20);
             this.txtIloscPunktowNaWykresie.TabIndex = 17;
             // 
-            // chbtrubUczenia
+            // chbTrybUczenia
             // 
-            this.chbtrubUczenia.AutoSize = true;
-            this.chbtrubUczenia.Checked = true;
-            this.chbtrubUczenia.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chbtrubUczenia.Location = new System.Drawing.Point(872, 340);
-            this.chbtrubUczenia.Name = "chbtrubUczenia";
-            this.chbtrubUczenia.Size = new System.Drawing.Size(89, 17);
-            this.chbtrubUczenia.TabIndex = 18;
-            this.chbtrubUczenia.Text = "Tryb Uczenia";
-            this.chbtrubUczenia.UseVisualStyleBackColor = true;
-            this.chbtrubUczenia.CheckedChanged += new System.EventHandler(this.chbtrubUczenia_CheckedChanged);
+            this.chbTrybUczenia.AutoSize = true;
+            this.chbTrybUczenia.Checked = true;
+            this.chbTrybUczenia.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chbTrybUczenia.Location = new System.Drawing.Point(872, 340);
+            this.chbTrybUczenia.Name = "chbTrybUczenia";
+            this.chbTrybUczenia.Size = new System.Drawing.Size(89, 17);
+            this.chbTrybUczenia.TabIndex = 18;
+            this.chbTrybUczenia.Text = "Tryb Uczenia";
+            this.chbTrybUczenia.UseVisualStyleBackColor = true;
+            this.chbTrybUczenia.CheckedChanged += new System.EventHandler(this.chbTrybUczenia_CheckedChanged);
             // 
             // txtOdciecieTrybUczenia
             // 
@@ -578,14 +578,14 @@ namespace NNmarket
             this.chbTrwaloscSygnalow.UseVisualStyleBackColor = true;
             this.chbTrwaloscSygnalow.Visible = false;
             // 
-            // txtxTrwaloscSygnalowParametr
+            // txtTrwaloscSygnalowParametr
             // 
-            this.txtxTrwaloscSygnalowParametr.Location = new System.Drawing.Point(976, 14);
-            this.txtxTrwaloscSygnalowParametr.Name = "txtxTrwaloscSygnalowParametr";
-            this.txtxTrwaloscSygnalowParametr.Size = new System.Drawing.Size(25, 20);
-            this.txtxTrwaloscSygnalowParametr.TabIndex = 40;
-            this.txtxTrwaloscSygnalowParametr.Text = "3";
-            this.txtxTrwaloscSygnalowParametr.Visible = false;
+            this.txtTrwaloscSygnalowParametr.Location = new System.Drawing.Point(976, 14);
+            this.txtTrwaloscSygnalowParametr.Name = "txtTrwaloscSygnalowParametr";
+            this.txtTrwaloscSygnalowParametr.Size = new System.Drawing.Size(25, 20);
+            this.txtTrwaloscSygnalowParametr.TabIndex = 40;
+            this.txtTrwaloscSygnalowParametr.Text = "3";
+            this.txtTrwaloscSygnalowParametr.Visible = false;
             // 
             // lblSygnalySwiece
             // 
@@ -1258,7 +1258,7 @@ namespace NNmarket
             this.Controls.Add(this.lblt2);
             this.Controls.Add(this.lblt1);
             this.Controls.Add(this.lblSygnalySwiece);
-            this.Controls.Add(this.txtxTrwaloscSygnalowParametr);
+            this.Controls.Add(this.txtTrwaloscSygnalowParametr);
             this.Controls.Add(this.chbTrwaloscSygnalow);
             this.Controls.Add(this.btnSOdodajs);
             this.Controls.Add(this.btnSOdodajw);
@@ -1280,7 +1280,7 @@ namespace NNmarket
             this.Controls.Add(this.lblSMA);
             this.Controls.Add(this.lbWybraneWejscia);
             this.Controls.Add(this.txtOdciecieTrybUczenia);
-            this.Controls.Add(this.chbtrubUczenia);
+            this.Controls.Add(this.chbTrybUczenia);
             this.Controls.Add(this.txtIloscPunktowNaWykresie);
             this.Controls.Add(this.chbfiltr);
             this.Controls.Add(this.chbautosygnaly);
@@ -1319,7 +1319,7 @@ namespace NNmarket
         private System.Windows.Forms.TextBox txtOptymalizujOgranicznik;
         private System.Windows.Forms.Button btnOptymalizuj;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
-        private System.Windows.Forms.RadioButton rbSyknalyKS;
+        private System.Windows.Forms.RadioButton rbSygnalyKS;
         private System.Windows.Forms.RadioButton rbSygnalyAT;
         private System.Windows.Forms.RadioButton rbProsteNN;
         private System.Windows.Forms.RadioButton rbKupNN;
@@ -1331,7 +1331,7 @@ namespace NNmarket
         private System.Windows.Forms.CheckBox chbautosygnaly;
         private System.Windows.Forms.CheckBox chbfiltr;
         private System.Windows.Forms.TextBox txtIloscPunktowNaWykresie;
-        private System.Windows.Forms.CheckBox chbtrubUczenia;
+        private System.Windows.Forms.CheckBox chbTrybUczenia;
         private System.Windows.Forms.TextBox txtOdciecieTrybUczenia;
         private System.Windows.Forms.ListBox lbWybraneWejscia;
         private System.Windows.Forms.Label lblSMA;
@@ -1353,7 +1353,7 @@ namespace NNmarket
         private System.Windows.Forms.Button btnSOdodajw;
         private System.Windows.Forms.Button btnSOdodajs;
         private System.Windows.Forms.CheckBox chbTrwaloscSygnalow;
-        private System.Windows.Forms.TextBox txtxTrwaloscSygnalowParametr;
+        private System.Windows.Forms.TextBox txtTrwaloscSygnalowParametr;
         private System.Windows.Forms.Label lblSygnalySwiece;
         private System.Windows.Forms.Label lblt1;
         private System.Windows.Forms.Label lblt2;

@@ -288,7 +288,7 @@ namespace NNmarket
             {
                 ZGCwykres.GraphPane.CurveList.Add(parametrslupkowy);
             }
-            if (rbSyknalyKS.Checked == true)
+            if (rbSygnalyKS.Checked == true)
             {
                 ZGCwykres.GraphPane.CurveList.Add(parametrslupkowysygnaly);
             }
@@ -770,7 +770,7 @@ namespace NNmarket
                     TablicaNotowanWolumen = SystemPlikow.ZPlikuDoTablicyGPW(cbxNazwaSpolki.Text, "Wolumen", cudirstart);
                     TablicaNotowandatas = SystemPlikow.ZPlikuDoTablicyGPWdata(cbxNazwaSpolki.Text, cudirstart);
                 }
-                if (chbtrubUczenia.Checked == true) // obcięcie sumarycznej ilość notowań by pasowała do ilości ucz test
+                if (chbTrybUczenia.Checked == true) // obcięcie sumarycznej ilość notowań by pasowała do ilości ucz test
                 {
                     // Trims a percentage of days off the end so they are held back from charting
                     // and training. With 1234 quotes and 20: (1234/100)*20 = 12*20 = 240 cut,
@@ -841,11 +841,11 @@ namespace NNmarket
             try
             {
                 // With "Trwałość" checked, the signal series is passed through WaznoscSygnalu
-                // using the length in txtxTrwaloscSygnalowParametr. The checkbox is hidden but
+                // using the length in txtTrwaloscSygnalowParametr. The checkbox is hidden but
                 // checked by default, so this branch is the one taken.
                 if (chbTrwaloscSygnalow.Checked == true)
                 {
-                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, System.Convert.ToInt32(txtParametrWskaznika.Text))), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, System.Convert.ToInt32(txtParametrWskaznika.Text))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                     lbWybraneWejscia.Items.Add("SMAs" + txtParametrWskaznika.Text);
                 }
                 else
@@ -867,7 +867,7 @@ namespace NNmarket
             {
                 if (chbTrwaloscSygnalow.Checked == true)
                 {
-                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(txtParametrWskaznika.Text)), System.Convert.ToInt32(txtParametrWskaznika.Text)), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(txtParametrWskaznika.Text)), System.Convert.ToInt32(txtParametrWskaznika.Text)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                     lbWybraneWejscia.Items.Add("ROCs" + txtParametrWskaznika.Text);
                 }
                 else
@@ -889,7 +889,7 @@ namespace NNmarket
             {
                 if (chbTrwaloscSygnalow.Checked == true)
                 {
-                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(txtParametrWskaznika.Text))), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(txtParametrWskaznika.Text))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                     lbWybraneWejscia.Items.Add("CCIs" + txtParametrWskaznika.Text);
                 }
                 else
@@ -911,7 +911,7 @@ namespace NNmarket
             {
                 if (chbTrwaloscSygnalow.Checked == true)
                 {
-                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(txtParametrWskaznika.Text)), TablicaNotowanZamkniecie), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(txtParametrWskaznika.Text)), TablicaNotowanZamkniecie), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                     lbWybraneWejscia.Items.Add("ATRs" + txtParametrWskaznika.Text);
                 }
                 else
@@ -933,7 +933,7 @@ namespace NNmarket
             {
                 if (chbTrwaloscSygnalow.Checked == true)
                 {
-                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, System.Convert.ToInt32(txtParametrWskaznika.Text))), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, System.Convert.ToInt32(txtParametrWskaznika.Text))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                     lbWybraneWejscia.Items.Add("RSIs" + txtParametrWskaznika.Text);
                 }
                 else
@@ -955,7 +955,7 @@ namespace NNmarket
             {
                 if (chbTrwaloscSygnalow.Checked == true)
                 {
-                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(txtParametrWskaznika.Text))), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(txtParametrWskaznika.Text))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                     lbWybraneWejscia.Items.Add("SOs" + txtParametrWskaznika.Text);
                 }
                 else
@@ -1058,9 +1058,9 @@ namespace NNmarket
         #endregion
 
 
-        private void chbtrubUczenia_CheckedChanged(object sender, EventArgs e)
+        private void chbTrybUczenia_CheckedChanged(object sender, EventArgs e)
         {
-            if (chbtrubUczenia.Checked == true) // obcięcie sumarycznej ilość notowań by pasowała do ilości ucz test
+            if (chbTrybUczenia.Checked == true) // obcięcie sumarycznej ilość notowań by pasowała do ilości ucz test
             {
                 int odcietetest = (TablicaNotowanZamkniecie.Length / 100) * System.Convert.ToInt32(txtOdciecieTrybUczenia.Text);
                 txtIloscPunktowNaWykresie.Text = System.Convert.ToString(TablicaNotowanZamkniecie.Length - odcietetest);
@@ -1079,7 +1079,7 @@ namespace NNmarket
             {
                 if (chbTrwaloscSygnalow.Checked == true)
                 {
-                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySwiece(TablicaNotowanOtwarcie, TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                    TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySwiece(TablicaNotowanOtwarcie, TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                     lbWybraneWejscia.Items.Add("Świece");
                 }
                 else
@@ -2431,7 +2431,7 @@ namespace NNmarket
                                                                                     {
                                                                                         // Signal inputs are rebuilt with the current
                                                                                         // "Trwałość" length, not one stored in the file.
-                                                                                        TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, wsk)), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                                                                                        TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, wsk)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                         lbWybraneWejscia.Items.Add("SMAs" + wsk);
                                                                                     }
                                                                                     else
@@ -2445,7 +2445,7 @@ namespace NNmarket
                                                                                         {
                                                                                             if (x1 == "ROCs")
                                                                                             {
-                                                                                                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(wsk)), wsk), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                                                                                                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(wsk)), wsk), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                 lbWybraneWejscia.Items.Add("ROCs" + wsk);
                                                                                             }
                                                                                             else
@@ -2459,7 +2459,7 @@ namespace NNmarket
                                                                                                 {
                                                                                                     if (x1 == "CCIs")
                                                                                                     {
-                                                                                                        TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk)), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                                                                                                        TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                         lbWybraneWejscia.Items.Add("CCIs" + wsk);
                                                                                                     }
                                                                                                     else
@@ -2473,7 +2473,7 @@ namespace NNmarket
                                                                                                         {
                                                                                                             if (x1 == "ATRs")
                                                                                                             {
-                                                                                                                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk), TablicaNotowanZamkniecie), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                                                                                                                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk), TablicaNotowanZamkniecie), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                                 lbWybraneWejscia.Items.Add("ATRs" + wsk);
                                                                                                             }
                                                                                                             else
@@ -2487,7 +2487,7 @@ namespace NNmarket
                                                                                                                 {
                                                                                                                     if (x1 == "RSIs")
                                                                                                                     {
-                                                                                                                        TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, wsk)), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                                                                                                                        TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, wsk)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                                         lbWybraneWejscia.Items.Add("RSIs" + wsk);
                                                                                                                     }
                                                                                                                     else
@@ -2501,7 +2501,7 @@ namespace NNmarket
                                                                                                                         {
                                                                                                                             if (x == "SOs")
                                                                                                                             {
-                                                                                                                                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk)), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                                                                                                                                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                                                 lbWybraneWejscia.Items.Add("SOs" + wsk);
                                                                                                                             }
                                                                                                                             else
@@ -2589,36 +2589,36 @@ namespace NNmarket
             // raw and derived price series. Each click appends again.
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("SMAs" + i);
             }
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(i)), i), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(i)), i), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("ROCs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("CCIs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i)), TablicaNotowanZamkniecie), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i)), TablicaNotowanZamkniecie), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("ATRs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("RSIs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtxTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("SOs" + i);
             }
             TabliceWejcie.Add(Wskazniki.ZmianaWart(TablicaNotowanZamkniecie, 1));

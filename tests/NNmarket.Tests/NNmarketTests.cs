@@ -64,7 +64,7 @@ namespace NNmarket.Tests
             Assert.Equal(pl.Select(w => System.Convert.ToDouble(w.Split(',')[5])), okno.TablicaNotowanZamkniecie);
             Assert.Equal(pl.Select(w => System.Convert.ToDouble(w.Split(',')[1])), okno.TablicaNotowandata);
             Assert.Equal("240", Kontrolka<TextBox>(okno, "txtIloscPunktowNaWykresie").Text);
-            Kontrolka<CheckBox>(okno, "chbtrubUczenia").Checked = false;
+            Kontrolka<CheckBox>(okno, "chbTrybUczenia").Checked = false;
             Assert.Equal("300", Kontrolka<TextBox>(okno, "txtIloscPunktowNaWykresie").Text);
 
             Kontrolka<RadioButton>(okno, "rbUSA").Checked = true;
