@@ -185,28 +185,24 @@ namespace NNmarket
                     }
                 }
             }
-            XDate xDate = new XDate(2006, 1, 1);
             double yprev = 0;
 
             PointPairList ls = new PointPairList();
             StockPointList stockPts = new StockPointList();
 
             int countl = TablicaNotowanZamkniecie.Length; // ilość obsewacji ogółem
-            int countt = System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text); //ilośc obserwacji w trybie uczenia
-            double[] dbp = new double[countt];
-            int parametrstart = countl - countt; //zmienna pomocnicza
 
-            double[] TablicaNotowaswiecax = new double[countl];
+            double[] TablicaWybraneWejscie = new double[countl];
 
             PointPairList parametrpunktowy = new PointPairList();
             BarItem parametrslupkowy = new BarItem("parametr", parametrpunktowy, Color.Blue);
 
-            double[] TablicaNotowaparamslupkowyy = new double[countl];
+            double[] TablicaSygnaly = new double[countl];
 
             PointPairList parametrsygnaly = new PointPairList();
             BarItem parametrslupkowysygnaly = new BarItem("KS", parametrsygnaly, Color.Black);
 
-            PointPairList parglupkowyx = new PointPairList();
+            PointPairList testowyuczacy = new PointPairList();
 
             for (int i = 0; i < System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text); i++)
             {
@@ -217,8 +213,8 @@ namespace NNmarket
                 double low = TablicaNotowanMin[i];
                 double vol = TablicaNotowanWolumen[i];
 
-                TablicaNotowaswiecax[i] = WybraneWejscieWektor[i];
-                TablicaNotowaparamslupkowyy[i] = sygnaly[i];
+                TablicaWybraneWejscie[i] = WybraneWejscieWektor[i];
+                TablicaSygnaly[i] = sygnaly[i];
 
 
                 ls.Add(x, close);
@@ -234,21 +230,18 @@ namespace NNmarket
                 // 0.
                 if (i == lineTestowyStart)
                 {
-                    parglupkowyx.Add(i, 50);
+                    testowyuczacy.Add(i, 50);
                 }
                 else
                 {
                     
-                    parglupkowyx.Add(i, 0);
+                    testowyuczacy.Add(i, 0);
                 }
-
-                xDate.AddDays(1);
-                if (XDate.XLDateToDayOfWeek(xDate.XLDate) == 6) xDate.AddDays(2);
             }
             for (int i = 0; i < System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text); i++)
             {
-                parametrpunktowy.Add(TablicaNotowandata[i], TablicaNotowaswiecax[i]);
-                parametrsygnaly.Add(TablicaNotowandata[i], TablicaNotowaparamslupkowyy[i]);
+                parametrpunktowy.Add(TablicaNotowandata[i], TablicaWybraneWejscie[i]);
+                parametrsygnaly.Add(TablicaNotowandata[i], TablicaSygnaly[i]);
             }
             // These colors will be used to color the daily up and down bars
             Color[] colors = { Color.Red, Color.Black };
@@ -292,7 +285,7 @@ namespace NNmarket
             {
                 ZGCwykres.GraphPane.CurveList.Add(parametrslupkowysygnaly);
             }
-            BarItem parametrwykres = new BarItem("Uczacy/Testowy", parglupkowyx, Color.Red);
+            BarItem parametrwykres = new BarItem("Uczacy/Testowy", testowyuczacy, Color.Red);
             ZGCwykres.GraphPane.CurveList.Add(parametrwykres);
             ZGCwykres.Refresh();
             ZGCwykres.Invalidate();
@@ -313,8 +306,8 @@ namespace NNmarket
             int lineTestowyStart = System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text) - ileTestowychLiczba;
 
             double[] tablicazyskow = new double[System.Convert.ToInt32(txtOptymalizujOgranicznik.Text)];
-            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny, zmianaoptymalny;
-            kasa = poz1czyszakt = zmianaoptymalny = 0;
+            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny;
+            kasa = poz1czyszakt = 0;
             zyski = poz2czyszakt = 0;
             sygaktualny = 1;
             for (int i = 2; i < System.Convert.ToInt32(txtOptymalizujOgranicznik.Text); i++)
@@ -322,7 +315,6 @@ namespace NNmarket
                 double[] optSygnaly;
                 optSygnaly = Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, i));
                 kasa = 0;
-                zmianaoptymalny = 0;
                 poz1czyszakt = 0;
                 poz2czyszakt = 0;
                 sygaktualny = 1;
@@ -376,8 +368,8 @@ namespace NNmarket
             int lineTestowyStart = System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text) - ileTestowychLiczba;
 
             double[] tablicazyskow = new double[System.Convert.ToInt32(txtOptymalizujOgranicznik.Text)];
-            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny, zmianaoptymalny;
-            kasa = poz1czyszakt = zmianaoptymalny = 0;
+            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny;
+            kasa = poz1czyszakt = 0;
             zyski = poz2czyszakt = 0;
             sygaktualny = 1;
             for (int i = 2; i < System.Convert.ToInt32(txtOptymalizujOgranicznik.Text); i++)
@@ -385,7 +377,6 @@ namespace NNmarket
                 double[] optSygnaly;
                 optSygnaly = Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, i), i);
                 kasa = 0;
-                zmianaoptymalny = 0;
                 poz1czyszakt = 0;
                 poz2czyszakt = 0;
                 sygaktualny = 1;
@@ -435,8 +426,8 @@ namespace NNmarket
             int lineTestowyStart = System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text) - ileTestowychLiczba;
 
             double[] tablicazyskow = new double[System.Convert.ToInt32(txtOptymalizujOgranicznik.Text)];
-            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny, zmianaoptymalny;
-            kasa = poz1czyszakt = zmianaoptymalny = 0;
+            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny;
+            kasa = poz1czyszakt = 0;
             zyski = poz2czyszakt = 0;
             sygaktualny = 1;
             for (int i = 2; i < System.Convert.ToInt32(txtOptymalizujOgranicznik.Text); i++)
@@ -444,7 +435,6 @@ namespace NNmarket
                 double[] optSygnaly;
                 optSygnaly = Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, i), TablicaNotowanZamkniecie);
                 kasa = 0;
-                zmianaoptymalny = 0;
                 poz1czyszakt = 0;
                 poz2czyszakt = 0;
                 sygaktualny = 1;
@@ -494,8 +484,8 @@ namespace NNmarket
             int lineTestowyStart = System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text) - ileTestowychLiczba;
 
             double[] tablicazyskow = new double[System.Convert.ToInt32(txtOptymalizujOgranicznik.Text)];
-            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny, zmianaoptymalny;
-            kasa = poz1czyszakt = zmianaoptymalny = 0;
+            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny;
+            kasa = poz1czyszakt = 0;
             zyski = poz2czyszakt = 0;
             sygaktualny = 1;
             for (int i = 2; i < System.Convert.ToInt32(txtOptymalizujOgranicznik.Text); i++)
@@ -503,7 +493,6 @@ namespace NNmarket
                 double[] optSygnaly;
                 optSygnaly = Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, i));
                 kasa = 0;
-                zmianaoptymalny = 0;
                 poz1czyszakt = 0;
                 poz2czyszakt = 0;
                 sygaktualny = 1;
@@ -553,8 +542,8 @@ namespace NNmarket
             int lineTestowyStart = System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text) - ileTestowychLiczba;
 
             double[] tablicazyskow = new double[System.Convert.ToInt32(txtOptymalizujOgranicznik.Text)];
-            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny, zmianaoptymalny;
-            kasa = poz1czyszakt = zmianaoptymalny = 0;
+            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny;
+            kasa = poz1czyszakt = 0;
             zyski = poz2czyszakt = 0;
             sygaktualny = 1;
             for (int i = 2; i < System.Convert.ToInt32(txtOptymalizujOgranicznik.Text); i++)
@@ -562,7 +551,6 @@ namespace NNmarket
                 double[] optSygnaly;
                 optSygnaly = Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, i));
                 kasa = 0;
-                zmianaoptymalny = 0;
                 poz1czyszakt = 0;
                 poz2czyszakt = 0;
                 sygaktualny = 1;
@@ -612,8 +600,8 @@ namespace NNmarket
             int lineTestowyStart = System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text) - ileTestowychLiczba;
 
             double[] tablicazyskow = new double[System.Convert.ToInt32(txtOptymalizujOgranicznik.Text)];
-            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny, zmianaoptymalny;
-            kasa = poz1czyszakt = zmianaoptymalny = 0;
+            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny;
+            kasa = poz1czyszakt = 0;
             zyski = poz2czyszakt = 0;
             sygaktualny = 1;
             for (int i = 2; i < System.Convert.ToInt32(txtOptymalizujOgranicznik.Text); i++)
@@ -621,7 +609,6 @@ namespace NNmarket
                 double[] optSygnaly;
                 optSygnaly = Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, i));
                 kasa = 0;
-                zmianaoptymalny = 0;
                 poz1czyszakt = 0;
                 poz2czyszakt = 0;
                 sygaktualny = 1;
@@ -672,8 +659,8 @@ namespace NNmarket
         public double optzyski(double[] sygnaly)
         {
 
-            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny, zmianaoptymalny;
-            kasa = poz1czyszakt = zmianaoptymalny = 0;
+            double zyski, kasa, poz1czyszakt, poz2czyszakt, sygaktualny;
+            kasa = poz1czyszakt = 0;
             zyski = poz2czyszakt = 0;
             sygaktualny = 1;
 
@@ -793,10 +780,10 @@ namespace NNmarket
                 {
                     for (int j = 0; j < TablicaNotowandatas.Length; j++)
                     {
-                        DateTime endTime = System.Convert.ToDateTime(TablicaNotowandatas[j]);
-                        int year = endTime.Year;
-                        string month = endTime.Month.ToString();
-                        string day = endTime.Day.ToString();
+                        DateTime dataNotowania = System.Convert.ToDateTime(TablicaNotowandatas[j]);
+                        int year = dataNotowania.Year;
+                        string month = dataNotowania.Month.ToString();
+                        string day = dataNotowania.Day.ToString();
                         if (System.Convert.ToInt32(month) < 10)
                             {
                                 month = "0" + month;
@@ -805,9 +792,7 @@ namespace NNmarket
                             {
                                 day = "0" + day;
                             }
-                        string testa = year + month + day;
-                        
-                        TablicaNotowandatas[j] =testa;
+                        TablicaNotowandatas[j] = year + month + day;
                         TablicaNotowandata[j] = System.Convert.ToDouble(TablicaNotowandatas[j]);
                     }
                 }
@@ -1210,8 +1195,8 @@ namespace NNmarket
                 double[] optymalizatorSOwyn = optymalizatorSO();
                 double[] optymalizatorCCIwyn = optymalizatorCCI();
                 txtInfo.Text = "";
-                double parsma, parsmai, parrocr, parrocri, paratr, paratri, parrsi, parrsii, parso, parsoi, parcci, parcci1;
-                parsma = parsmai = parrocr = parrocri = paratr = paratri = parrsi = parrsii = parso = parsoi = parcci = parcci1 = 0;
+                double parsma, parsmai, parrocr, parrocri, paratr, paratri, parrsi, parrsii, parso, parsoi, parcci, parccii;
+                parsma = parsmai = parrocr = parrocri = paratr = paratri = parrsi = parrsii = parso = parsoi = parcci = parccii = 0;
                 // Each best value starts at 0, so a period is picked only if its profit is above
                 // 0. If none is, its index stays 0, and the evaluation below is skipped and shown
                 // as 0.
@@ -1247,7 +1232,7 @@ namespace NNmarket
                     if (optymalizatorCCIwyn[i] > parcci)
                     {
                         parcci = System.Math.Round(optymalizatorCCIwyn[i], 2);
-                        parcci1 = i;
+                        parccii = i;
                     }
                 }
                 double sma, roc, atr, rsi, so, cci;
@@ -1277,9 +1262,9 @@ namespace NNmarket
                     double[] soopt = Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(parsoi)));
                     so = optzyski(soopt);
                 }
-                if (parcci1 != 0)
+                if (parccii != 0)
                 {
-                    double[] cciopt = Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(parcci1)));
+                    double[] cciopt = Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(parccii)));
                     cci = optzyski(cciopt);
                 }
 
@@ -1288,7 +1273,7 @@ namespace NNmarket
                 txtInfo.Text += paratr + " " + paratri.ToString() + " ATR " + System.Math.Round(atr, 2) + "     ";
                 txtInfo.Text += parrsi + " " + parrsii.ToString() + " RSI " + System.Math.Round(rsi, 2) + "     ";
                 txtInfo.Text += parso + " " + parsoi.ToString() + " SO " + System.Math.Round(so, 2) + "     ";
-                txtInfo.Text += parcci + " " + parcci1.ToString() + " CCI " + System.Math.Round(cci, 2) + "     ";
+                txtInfo.Text += parcci + " " + parccii.ToString() + " CCI " + System.Math.Round(cci, 2) + "     ";
             }
             catch
             {
@@ -1438,8 +1423,8 @@ namespace NNmarket
 
             int ileUczacyProcent = System.Convert.ToInt32(txtZbiorUczacy.Text);
             double ileUczacyLiczba = (ilesygnałow / 100) * ileUczacyProcent;
-            int ileTestowychLiczba = System.Convert.ToInt32(ilesygnałow) - System.Convert.ToInt32(ileUczacyLiczba);
-            int lineTestowyStart = System.Convert.ToInt32(ilesygnałow) - ileTestowychLiczba;
+            int ileTestowychLiczba = ilesygnałow - System.Convert.ToInt32(ileUczacyLiczba);
+            int lineTestowyStart = ilesygnałow - ileTestowychLiczba;
             #region zapis sygnałów
 
             sfdZapiszSygnaly.Filter = "csv|*.csv";
@@ -1479,8 +1464,8 @@ namespace NNmarket
 
             int ileUczacyProcent = System.Convert.ToInt32(txtZbiorUczacy.Text);
             double ileUczacyLiczba = (ilesygnałow / 100) * ileUczacyProcent;
-            int ileTestowychLiczba = System.Convert.ToInt32(ilesygnałow) - System.Convert.ToInt32(ileUczacyLiczba);
-            int lineTestowyStart = System.Convert.ToInt32(ilesygnałow) - ileTestowychLiczba;
+            int ileTestowychLiczba = ilesygnałow - System.Convert.ToInt32(ileUczacyLiczba);
+            int lineTestowyStart = ilesygnałow - ileTestowychLiczba;
 
             sfdWyniki.Filter = "csv|*.csv";
             sfdWyniki.Title = "Zapisz Wyniki";
@@ -1519,8 +1504,8 @@ namespace NNmarket
 
             int ileUczacyProcent = System.Convert.ToInt32(txtZbiorUczacy.Text);
             double ileUczacyLiczba = (ilesygnałow / 100) * ileUczacyProcent;
-            int ileTestowychLiczba = System.Convert.ToInt32(ilesygnałow) - System.Convert.ToInt32(ileUczacyLiczba);
-            int lineTestowyStart = System.Convert.ToInt32(ilesygnałow) - ileTestowychLiczba;
+            int ileTestowychLiczba = ilesygnałow - System.Convert.ToInt32(ileUczacyLiczba);
+            int lineTestowyStart = ilesygnałow - ileTestowychLiczba;
 
             sfdWynikiCaly.Filter = "csv|*.csv";
             sfdWynikiCaly.Title = "Zapisz Wyniki";
@@ -1668,14 +1653,13 @@ namespace NNmarket
                         {
                             siec.PropagacjaOnline(j);
                             siec.WstecznaPropagacjaOnline();
-                            siec.PoprawOnline(System.Convert.ToDouble(wspuczenia), mom);
+                            siec.PoprawOnline(wspuczenia, mom);
                             error += Math.Pow(siec.Neuron[siec.Ilewarstw - 1][0].Blad, 2);
 
                             siec.ZerujBledy();
                         }
 
 
-                        double errorList1 = 0;
                         int ilePrzewidzianychZlePrzedJakiesSygT = 0;
                         int ilePrzewidzianychZlePoJakimSygT = 0;
                         for (int j = lineTestowyStart; j < System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text) - 2; j++)
@@ -1700,7 +1684,6 @@ namespace NNmarket
                                 ilePrzewidzianychZlePoJakimSygT++;
                             }
 
-                            errorList1 += Math.Pow(siec.Neuron[siec.Ilewarstw - 1][0].Blad, 2);
                             siec.ZerujBledy();
                         }
 
@@ -1786,7 +1769,6 @@ namespace NNmarket
             int lineTestowyStart = System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text) - ileTestowychLiczba;
             int Dlugosc_Całego_Zbioru = System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text);
 
-            double[] TablicaCel = new double[TablicaNotowanZamkniecie.Length];
             double[] TablicaWyn = new double[TablicaNotowanZamkniecie.Length];
             // Every quote is propagated, including the held-back tail, so predykcja has full
             // length for the exports. Only the charted range is drawn.
@@ -1919,14 +1901,13 @@ namespace NNmarket
                     {
                         siec.PropagacjaOnline(j);
                         siec.WstecznaPropagacjaOnline();
-                        siec.PoprawOnline(System.Convert.ToDouble(wspuczenia), mom);
+                        siec.PoprawOnline(wspuczenia, mom);
                         error += Math.Pow(siec.Neuron[siec.Ilewarstw - 1][0].Blad, 2);
 
                         siec.ZerujBledy();
                     }
 
 
-                    double errorList1 = 0;
                     int ilePrzewidzianychZlePrzedJakiesSygT = 0;
                     int ilePrzewidzianychZlePoJakimSygT = 0;
                     for (int j = lineTestowyStart; j < System.Convert.ToInt32(txtIloscPunktowNaWykresie.Text) - 2; j++)
@@ -1949,7 +1930,6 @@ namespace NNmarket
                             ilePrzewidzianychZlePoJakimSygT++;
                         }
 
-                        errorList1 += Math.Pow(siec.Neuron[siec.Ilewarstw - 1][0].Blad, 2);
                         siec.ZerujBledy();
                     }
 
@@ -2020,9 +2000,8 @@ namespace NNmarket
 
             int ileUczacyProcent = System.Convert.ToInt32(txtZbiorUczacy.Text);
             double ileUczacyLiczba = (ilesygnałow / 100) * ileUczacyProcent;
-            int ileTestowychLiczba = System.Convert.ToInt32(ilesygnałow) - System.Convert.ToInt32(ileUczacyLiczba);
-            int lineTestowyStart = System.Convert.ToInt32(ilesygnałow) - ileTestowychLiczba;
-            double[] TablicaCel = new double[TablicaNotowanZamkniecie.Length];
+            int ileTestowychLiczba = ilesygnałow - System.Convert.ToInt32(ileUczacyLiczba);
+            int lineTestowyStart = ilesygnałow - ileTestowychLiczba;
             double[] TablicaWyn = new double[TablicaNotowanZamkniecie.Length];
             for (int i = 0; i < TablicaNotowanZamkniecie.Length; i++)
             {
@@ -2413,11 +2392,11 @@ namespace NNmarket
                                                                                     // the others carry three letters plus s/w. The
                                                                                     // period is whatever follows. A name shorter than
                                                                                     // four characters throws here.
-                                                                                    string x1 = nazwa.Substring(0, 4);
-                                                                                    string x = nazwa.Substring(0, 3);
+                                                                                    string przedrostek = nazwa.Substring(0, 4);
+                                                                                    string przedrostekSO = nazwa.Substring(0, 3);
                                                                                     string parametr = "";
                                                                                     int wsk = 0;
-                                                                                    if (x == "SOs" || x == "SOw")
+                                                                                    if (przedrostekSO == "SOs" || przedrostekSO == "SOw")
                                                                                     {
                                                                                         parametr = nazwa.Substring(3);
                                                                                         wsk = System.Convert.ToInt32(parametr);
@@ -2427,7 +2406,7 @@ namespace NNmarket
                                                                                         parametr = nazwa.Substring(4);
                                                                                         wsk = System.Convert.ToInt32(parametr);
                                                                                     }
-                                                                                    if (x1 == "SMAs")
+                                                                                    if (przedrostek == "SMAs")
                                                                                     {
                                                                                         // Signal inputs are rebuilt with the current
                                                                                         // "Trwałość" length, not one stored in the file.
@@ -2436,77 +2415,77 @@ namespace NNmarket
                                                                                     }
                                                                                     else
                                                                                     {
-                                                                                        if (x1 == "SMAw")
+                                                                                        if (przedrostek == "SMAw")
                                                                                         {
                                                                                             TabliceWejcie.Add(Wskazniki.SMA(TablicaNotowanZamkniecie, wsk));
                                                                                             lbWybraneWejscia.Items.Add("SMAw" + wsk);
                                                                                         }
                                                                                         else
                                                                                         {
-                                                                                            if (x1 == "ROCs")
+                                                                                            if (przedrostek == "ROCs")
                                                                                             {
-                                                                                                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(wsk)), wsk), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
+                                                                                                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, wsk), wsk), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                 lbWybraneWejscia.Items.Add("ROCs" + wsk);
                                                                                             }
                                                                                             else
                                                                                             {
-                                                                                                if (x1 == "ROCw")
+                                                                                                if (przedrostek == "ROCw")
                                                                                                 {
                                                                                                     TabliceWejcie.Add(Wskazniki.ROC(TablicaNotowanZamkniecie, wsk));
                                                                                                     lbWybraneWejscia.Items.Add("ROCw" + wsk);
                                                                                                 }
                                                                                                 else
                                                                                                 {
-                                                                                                    if (x1 == "CCIs")
+                                                                                                    if (przedrostek == "CCIs")
                                                                                                     {
                                                                                                         TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                         lbWybraneWejscia.Items.Add("CCIs" + wsk);
                                                                                                     }
                                                                                                     else
                                                                                                     {
-                                                                                                        if (x1 == "CCIw")
+                                                                                                        if (przedrostek == "CCIw")
                                                                                                         {
                                                                                                             TabliceWejcie.Add(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk));
                                                                                                             lbWybraneWejscia.Items.Add("CCIw" + wsk);
                                                                                                         }
                                                                                                         else
                                                                                                         {
-                                                                                                            if (x1 == "ATRs")
+                                                                                                            if (przedrostek == "ATRs")
                                                                                                             {
                                                                                                                 TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk), TablicaNotowanZamkniecie), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                                 lbWybraneWejscia.Items.Add("ATRs" + wsk);
                                                                                                             }
                                                                                                             else
                                                                                                             {
-                                                                                                                if (x1 == "ATRw")
+                                                                                                                if (przedrostek == "ATRw")
                                                                                                                 {
                                                                                                                     TabliceWejcie.Add(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk));
                                                                                                                     lbWybraneWejscia.Items.Add("ATRw" + wsk);
                                                                                                                 }
                                                                                                                 else
                                                                                                                 {
-                                                                                                                    if (x1 == "RSIs")
+                                                                                                                    if (przedrostek == "RSIs")
                                                                                                                     {
                                                                                                                         TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, wsk)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                                         lbWybraneWejscia.Items.Add("RSIs" + wsk);
                                                                                                                     }
                                                                                                                     else
                                                                                                                     {
-                                                                                                                        if (x1 == "RSIw")
+                                                                                                                        if (przedrostek == "RSIw")
                                                                                                                         {
                                                                                                                             TabliceWejcie.Add(Wskazniki.RSI(TablicaNotowanZamkniecie, wsk));
                                                                                                                             lbWybraneWejscia.Items.Add("RSIw" + wsk);
                                                                                                                         }
                                                                                                                         else
                                                                                                                         {
-                                                                                                                            if (x == "SOs")
+                                                                                                                            if (przedrostekSO == "SOs")
                                                                                                                             {
                                                                                                                                 TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                                                                                                                                 lbWybraneWejscia.Items.Add("SOs" + wsk);
                                                                                                                             }
                                                                                                                             else
                                                                                                                             {
-                                                                                                                                if (x == "SOw")
+                                                                                                                                if (przedrostekSO == "SOw")
                                                                                                                                 {
                                                                                                                                     TabliceWejcie.Add(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, wsk));
                                                                                                                                     lbWybraneWejscia.Items.Add("SOw" + wsk);
@@ -2589,36 +2568,36 @@ namespace NNmarket
             // raw and derived price series. Each click appends again.
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, i)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("SMAs" + i);
             }
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(i)), i), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, i), i), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("ROCs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, i)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("CCIs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i)), TablicaNotowanZamkniecie), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, i), TablicaNotowanZamkniecie), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("ATRs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, i)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("RSIs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i))), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
+                TabliceWejcie.Add(filtry.WaznoscSygnalu(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, i)), System.Convert.ToInt32(txtTrwaloscSygnalowParametr.Text)));
                 lbWybraneWejscia.Items.Add("SOs" + i);
             }
             TabliceWejcie.Add(Wskazniki.ZmianaWart(TablicaNotowanZamkniecie, 1));
@@ -2672,36 +2651,36 @@ namespace NNmarket
             txtInfo.Text = "";
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, System.Convert.ToInt32(i))));
+                TabliceWejcie.Add(Wskazniki.SygnalySMA2(TablicaNotowanZamkniecie, Wskazniki.SMA(TablicaNotowanZamkniecie, i)));
                 lbWybraneWejscia.Items.Add("SMAs" + i);
             }
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, System.Convert.ToInt32(i)), i));
+                TabliceWejcie.Add(Wskazniki.SygnalyROC(Wskazniki.ROC(TablicaNotowanZamkniecie, i), i));
                 lbWybraneWejscia.Items.Add("ROCs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i))));
+                TabliceWejcie.Add(Wskazniki.SygnalyCCI(Wskazniki.CCI(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, i)));
                 lbWybraneWejscia.Items.Add("CCIs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i)), TablicaNotowanZamkniecie));
+                TabliceWejcie.Add(Wskazniki.SygnalyATR(Wskazniki.ATR(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, i), TablicaNotowanZamkniecie));
                 lbWybraneWejscia.Items.Add("ATRs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, System.Convert.ToInt32(i))));
+                TabliceWejcie.Add(Wskazniki.SygnalyRSI(Wskazniki.RSI(TablicaNotowanZamkniecie, i)));
                 lbWybraneWejscia.Items.Add("RSIs" + i);
             }
 
             for (int i = 2; i < 60; i++)
             {
-                TabliceWejcie.Add(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, System.Convert.ToInt32(i))));
+                TabliceWejcie.Add(Wskazniki.SygnalySO(Wskazniki.SO(TablicaNotowanZamkniecie, TablicaNotowanMax, TablicaNotowanMin, i)));
                 lbWybraneWejscia.Items.Add("SOs" + i);
             }
             TabliceWejcie.Add(Wskazniki.ZmianaWart(TablicaNotowanZamkniecie, 1));
@@ -2745,8 +2724,8 @@ namespace NNmarket
 
             int ileUczacyProcent = System.Convert.ToInt32(txtZbiorUczacy.Text);
             double ileUczacyLiczba = (ilesygnałow / 100) * ileUczacyProcent;
-            int ileTestowychLiczba = System.Convert.ToInt32(ilesygnałow) - System.Convert.ToInt32(ileUczacyLiczba);
-            int lineTestowyStart = System.Convert.ToInt32(ilesygnałow) - ileTestowychLiczba;
+            int ileTestowychLiczba = ilesygnałow - System.Convert.ToInt32(ileUczacyLiczba);
+            int lineTestowyStart = ilesygnałow - ileTestowychLiczba;
 
             sfdWynikiCaly.Filter = "csv|*.csv";
             sfdWynikiCaly.Title = "Zapisz Wyniki Tester";
@@ -2781,8 +2760,8 @@ namespace NNmarket
 
             int ileUczacyProcent = System.Convert.ToInt32(txtZbiorUczacy.Text);
             double ileUczacyLiczba = (ilesygnałow / 100) * ileUczacyProcent;
-            int ileTestowychLiczba = System.Convert.ToInt32(ilesygnałow) - System.Convert.ToInt32(ileUczacyLiczba);
-            int lineTestowyStart = System.Convert.ToInt32(ilesygnałow) - ileTestowychLiczba;
+            int ileTestowychLiczba = ilesygnałow - System.Convert.ToInt32(ileUczacyLiczba);
+            int lineTestowyStart = ilesygnałow - ileTestowychLiczba;
 
             sfdWynikiCaly.Filter = "csv|*.csv";
             sfdWynikiCaly.Title = "Zapisz Wyniki Tester";
