@@ -25,21 +25,21 @@ namespace NNmarket
         public static double[] SygnalySMA(double[] Notowania, double[] SMA) {
             double[] signal = new double[Notowania.Length];
             for (int i = 1; i < Notowania.Length - 1; i++) {
-                double osy = 0;
+                double sygnalDnia = 0;
                 // When the SMA is flat (the difference is 0), both branches run; the price cannot
                 // be above and below the SMA at once, so at most one sets the signal. The last
                 // index is never assigned and stays 0.
                 if (SMA[i - 1] - SMA[i] >= 0) {
                     if ((SMA[i] < Notowania[i] && Notowania[i - 1] < Notowania[i]) && SMA[i - 1] < Notowania[i]) {
-                        osy = 1;
+                        sygnalDnia = 1;
                     }
                 }
                 if (SMA[i - 1] - SMA[i] <= 0) {
                     if ((SMA[i] > Notowania[i] && Notowania[i - 1] > Notowania[i]) && SMA[i - 1] > Notowania[i]) {
-                        osy = -1;
+                        sygnalDnia = -1;
                     }
                 }
-                signal[i] = osy;
+                signal[i] = sygnalDnia;
             }
 
             return signal;
@@ -48,18 +48,18 @@ namespace NNmarket
         public static double[] SygnalySMA2(double[] Notowania, double[] SMA) {
             double[] signal = new double[Notowania.Length];
             for (int i = 1; i < Notowania.Length - 1; i++) {
-                double osy = 0;
+                double sygnalDnia = 0;
                 // A crossing between bars i-1 and i: the price moves from above the SMA to below
                 // it gives 1, and from below to above gives -1. An exact touch at i-1 gives 0.
                 if (SMA[i - 1] < Notowania[i - 1]) {
                     if ((SMA[i] > Notowania[i])) {
-                        osy = 1;
+                        sygnalDnia = 1;
                     }
                 } else if (SMA[i - 1] > Notowania[i - 1]) {
                     if ((SMA[i] < Notowania[i]))
-                        osy = -1;
-                } else osy = 0;
-                signal[i] = osy;
+                        sygnalDnia = -1;
+                } else sygnalDnia = 0;
+                signal[i] = sygnalDnia;
             }
 
             return signal;
@@ -90,16 +90,16 @@ namespace NNmarket
 
         public static double[] ATR(double[] Zamkniecie, double[] Max, double[] Min, int okres) {
             double[] atr = new double[Zamkniecie.Length];
-            double[] wart1 = new double[Zamkniecie.Length];
-            double wart5;
+            double[] prawdziwyZakres = new double[Zamkniecie.Length];
+            double wiekszy;
             // The true range is the largest of three values: high minus low, |high - previous
             // close| and |low - previous close|. It needs the close at i-1, so the loop starts at
             // 1.
             for (int i = 1; i < Zamkniecie.Length - 1; i++) {
-                double wart2 = Math.Abs(Max[i] - Min[i]);
-                double wart3 = Math.Abs(Max[i] - Zamkniecie[i - 1]);
-                wart5 = Math.Max(wart2, wart3);
-                wart1[i] = Math.Max(wart5, Math.Abs(Min[i] - Zamkniecie[i - 1]));
+                double rozpietosc = Math.Abs(Max[i] - Min[i]);
+                double odMaxDoZamkniecia = Math.Abs(Max[i] - Zamkniecie[i - 1]);
+                wiekszy = Math.Max(rozpietosc, odMaxDoZamkniecia);
+                prawdziwyZakres[i] = Math.Max(wiekszy, Math.Abs(Min[i] - Zamkniecie[i - 1]));
             }
 
 
@@ -107,10 +107,10 @@ namespace NNmarket
             // The second pass averages the true ranges over a window of okres, in the same way as
             // SMA. The true range at index 0 and at the last index stays 0, so windows that touch
             // those indices come out lower.
-            for (int i = 0; i < wart1.Length - okres+1; i++) {
+            for (int i = 0; i < prawdziwyZakres.Length - okres+1; i++) {
                 atr[i + okres - 1] = 0;
                 for (int j = i; j < okres + i; j++) {
-                    atr[i + okres - 1] += wart1[j];
+                    atr[i + okres - 1] += prawdziwyZakres[j];
                 }
                 atr[i + okres - 1] /= okres;
             }
@@ -134,33 +134,33 @@ namespace NNmarket
         }
 
         public static double[] CCI(double[] Zamkniecie, double[] Max, double[] Min, int okres) {
-            double[] wart1 = new double[Zamkniecie.Length];
-            for (int i = 0; i < wart1.Length; i++) {
-                wart1[i] = (Zamkniecie[i] + Max[i] + Min[i]) / 3;
+            double[] typowaCena = new double[Zamkniecie.Length];
+            for (int i = 0; i < typowaCena.Length; i++) {
+                typowaCena[i] = (Zamkniecie[i] + Max[i] + Min[i]) / 3;
             }
-            double[] sma = SMA(wart1, okres);
-            double[] lancuch = new double[sma.Length];
-            double w2 = 0;
+            double[] sma = SMA(typowaCena, okres);
+            double[] srednieOdchylenie = new double[sma.Length];
+            double odchylenie = 0;
             // Mean absolute deviation of the typical price from that window's SMA, stored at the
             // window's last index. For example, prices 1, 2, 3 give an SMA of 2 and a deviation of
             // (1+0+1)/3 = 0.667.
-            for (int i = 0; i < wart1.Length - okres+1 ; i++) {
+            for (int i = 0; i < typowaCena.Length - okres+1 ; i++) {
                 for (int j = i; j < okres + i; j++) {
-                    w2 = Math.Abs(sma[i + okres - 1] - wart1[j]);
-                    lancuch[i + okres - 1] += w2;
+                    odchylenie = Math.Abs(sma[i + okres - 1] - typowaCena[j]);
+                    srednieOdchylenie[i + okres - 1] += odchylenie;
                 }
-                lancuch[i + okres - 1] /= okres;
-                w2 = 0;
+                srednieOdchylenie[i + okres - 1] /= okres;
+                odchylenie = 0;
             }
 
 
 
-            double[] CCI = new double[wart1.Length];
-            for (int i = 0; i < wart1.Length; i++) {
+            double[] CCI = new double[typowaCena.Length];
+            for (int i = 0; i < typowaCena.Length; i++) {
                 // Where the mean deviation is zero, the division yields NaN or infinity. The next
                 // line replaces that result with 0, so this order must stay.
-                CCI[i] = (wart1[i] - sma[i]) / (0.015 * lancuch[i]);
-                if (0.015 * lancuch[i] == 0) CCI[i] = 0;
+                CCI[i] = (typowaCena[i] - sma[i]) / (0.015 * srednieOdchylenie[i]);
+                if (0.015 * srednieOdchylenie[i] == 0) CCI[i] = 0;
             }
 
 
@@ -193,8 +193,8 @@ namespace NNmarket
                 wzrost[i] = Zamkniecie[i] - Zamkniecie[i - 1];
             }
             // This loop overwrites the first okres changes in place with their absolute values,
-            // whose sum seeds stat5. The smoothing uses only later entries, which keep their
-            // sign. This needs Zamkniecie.Length > okres.
+            // whose sum seeds sredniaZmianaBezwzgledna. The smoothing uses only later entries,
+            // which keep their sign. This needs Zamkniecie.Length > okres.
             for (int i = 1; i < okres + 1; i++) {
                 wzrost[i] = Math.Abs(wzrost[i]);
                 sum += wzrost[i];
@@ -211,45 +211,43 @@ namespace NNmarket
 
 
 
-            double[] stat4 = new double[wzrost.Length];
-            double stal = (double)1.0 / Convert.ToDouble(okres);
+            double[] sredniaZmiana = new double[wzrost.Length];
+            double wspolczynnik = 1.0 / Convert.ToDouble(okres);
             // The average change is seeded with the mean close change over the first okres bars,
             // and the average absolute change with the mean absolute change, so their ratio falls
-            // in [-1, 1], and stat7 maps that ratio onto 0..100.
-            stat4[okres] = (Zamkniecie[okres] - Zamkniecie[0]) / Convert.ToDouble(okres);
-            double aver1r = 0;
-            for (int i = okres+1; i < stat4.Length; i++) {
+            // in [-1, 1], and rsi maps that ratio onto 0..100.
+            sredniaZmiana[okres] = (Zamkniecie[okres] - Zamkniecie[0]) / Convert.ToDouble(okres);
+            for (int i = okres+1; i < sredniaZmiana.Length; i++) {
                 // Wilder smoothing with a factor of 1/okres. For example, with okres = 14 each
                 // step moves the average 1/14 of the way toward the new value.
-                stat4[i] = stat4[i-1] + stal * (wzrost[i] - stat4[i-1]);
+                sredniaZmiana[i] = sredniaZmiana[i-1] + wspolczynnik * (wzrost[i] - sredniaZmiana[i-1]);
             }//pierwsza tablica
 
 
-            double[] stat5 = new double[wzrost.Length];
-            stat5[okres] = sum / Convert.ToDouble(okres);
-            for (int i = okres+1; i < stat5.Length; i++) {
-                aver1r = Math.Abs(wzrost[i]);
-                stat5[i] = stat5[i-1] + stal * (aver1r - stat5[i-1] );
+            double[] sredniaZmianaBezwzgledna = new double[wzrost.Length];
+            sredniaZmianaBezwzgledna[okres] = sum / Convert.ToDouble(okres);
+            for (int i = okres+1; i < sredniaZmianaBezwzgledna.Length; i++) {
+                sredniaZmianaBezwzgledna[i] = sredniaZmianaBezwzgledna[i-1] + wspolczynnik * (Math.Abs(wzrost[i]) - sredniaZmianaBezwzgledna[i-1] );
             }//druga tablica
 
        
-            double[] stat6 = new double[wzrost.Length];
-            stat6[okres] = stat4[okres] / stat5[okres];
+            double[] stosunek = new double[wzrost.Length];
+            stosunek[okres] = sredniaZmiana[okres] / sredniaZmianaBezwzgledna[okres];
             for (int i = okres + 1; i < wzrost.Length; i++) {
                 // A zero average absolute change means the price was flat, and the ratio is
                 // reported as 0, which gives an RSI of 50.
-                if (stat5[i] != 0) stat6[i] = stat4[i] / stat5[i];
-                else stat6[i] = 0;
+                if (sredniaZmianaBezwzgledna[i] != 0) stosunek[i] = sredniaZmiana[i] / sredniaZmianaBezwzgledna[i];
+                else stosunek[i] = 0;
             }//bierzemy z 2 tablic dwie wartosci, dzielimy je
             //mamy trzecia tablice wart
-            double[] stat7 = new double[wzrost.Length];
+            double[] rsi = new double[wzrost.Length];
             for (int i = okres; i < wzrost.Length; i++) {
-                stat7[i] = 50.0 * (stat6[i] + 1);
+                rsi[i] = 50.0 * (stosunek[i] + 1);
             }//dodajemy temu wart 1 i mnozymy je razy 50
             //czwarta tablica wartosci
 
 
-            return stat7;
+            return rsi;
         }
 
         public static double[] SygnalyRSI(double[] RSI) {
@@ -271,8 +269,8 @@ namespace NNmarket
 
 
         public static double[] SO(double[] Zamkniecie, double[] Max, double[] Min, int okres) {
-            double[] stat1 = new double[Zamkniecie.Length];
-            double[] stat2 = new double[Zamkniecie.Length];
+            double[] najwyzsze = new double[Zamkniecie.Length];
+            double[] najnizsze = new double[Zamkniecie.Length];
             // Highest high over each trailing window of okres bars. The running max starts at 0,
             // so this assumes highs are not negative.
             for (int i = 0; i < Max.Length - okres+1; i++) {
@@ -280,7 +278,7 @@ namespace NNmarket
                 for (int j = i; j < okres + i; j++) {
                     if (Max[j] >= max) max = Max[j];
                 }
-                stat1[i + okres - 1] = max;
+                najwyzsze[i + okres - 1] = max;
 
             }//liczymy szukane max
             for (int i = 0; i < Min.Length - okres+1; i++) {
@@ -290,20 +288,20 @@ namespace NNmarket
                 for (int j = i; j < okres + i; j++) {
                     if (Min[j] <= min) min = Min[j];
                 }
-                stat2[i + okres - 1] = min;
+                najnizsze[i + okres - 1] = min;
 
             }//liczymy szukane min
 
-            double[] stat3 = new double[Zamkniecie.Length];
+            double[] so = new double[Zamkniecie.Length];
             for (int i = 0; i < Zamkniecie.Length; i++) {
-                stat3[i] = 0;
+                so[i] = 0;
                 // %K = (close - lowest low) / (highest high - lowest low) * 100. The next line
                 // forces 0 when the range is zero, which includes the first okres-1 bars where
                 // both are still 0.
-                stat3[i] = ((Zamkniecie[i] - stat2[i]) / (stat1[i] - stat2[i]))*100;
-                if((stat1[i]- stat2[i]) == 0) stat3[i] = 0;
+                so[i] = ((Zamkniecie[i] - najnizsze[i]) / (najwyzsze[i] - najnizsze[i]))*100;
+                if((najwyzsze[i]- najnizsze[i]) == 0) so[i] = 0;
             }
-            return stat3;
+            return so;
 
 
         }
