@@ -173,15 +173,15 @@ namespace NNmarket
             string[] stringArray = list.ToArray();
             List<double> Lista = new List<double>();
             // An unknown column name keeps index 0, so the first field is parsed as a number.
-            int pobierzek=0;
-            if (CoPobieram == "Otwarcie") pobierzek = 2;
-            if (CoPobieram == "Zamkniecie") pobierzek = 5;
-            if (CoPobieram == "Max") pobierzek = 3;
-            if (CoPobieram == "Min") pobierzek = 4;
-            if (CoPobieram == "Wolumen") pobierzek = 6;
+            int kolumna=0;
+            if (CoPobieram == "Otwarcie") kolumna = 2;
+            if (CoPobieram == "Zamkniecie") kolumna = 5;
+            if (CoPobieram == "Max") kolumna = 3;
+            if (CoPobieram == "Min") kolumna = 4;
+            if (CoPobieram == "Wolumen") kolumna = 6;
             // Adding 7 skips the first row, which is taken as a header. For example, with the
             // close column (5) the values are read at 12, 19, 26 and so on.
-            for (int i = 0 + pobierzek+7; i < stringArray.Length; i = i + 7)
+            for (int i = 0 + kolumna+7; i < stringArray.Length; i = i + 7)
             {
 
                 Lista.Add(Convert.ToDouble(stringArray[i]));
@@ -263,16 +263,16 @@ namespace NNmarket
 
 
             List<double> Lista = new List<double>();
-            int pobierzek = 0;
-            if (CoPobieram == "Otwarcie") pobierzek = 4;
-            if (CoPobieram == "Zamkniecie") pobierzek = 1;
-            if (CoPobieram == "Max") pobierzek = 3;
-            if (CoPobieram == "Min") pobierzek = 2;
-            if (CoPobieram == "Wolumen") pobierzek = 0;
+            int kolumna = 0;
+            if (CoPobieram == "Otwarcie") kolumna = 4;
+            if (CoPobieram == "Zamkniecie") kolumna = 1;
+            if (CoPobieram == "Max") kolumna = 3;
+            if (CoPobieram == "Min") kolumna = 2;
+            if (CoPobieram == "Wolumen") kolumna = 0;
             
             // The limit of Length-6 drops the last group, which is the file's first line, the
             // header.
-            for (int i = 0 + pobierzek; i < stringArray.Length-6; i = i + 6)
+            for (int i = 0 + kolumna; i < stringArray.Length-6; i = i + 6)
             {
                 Lista.Add(Convert.ToDouble(stringArray[i].Trim()));
 
@@ -322,8 +322,7 @@ namespace NNmarket
         /// </summary>
         public static double[][] SygnalyWejscie(List<double[]> TabliceWejcie)
         {
-            double[][] inputSet = TabliceWejcie.ToArray();
-            return inputSet;
+            return TabliceWejcie.ToArray();
 
         }
 
@@ -467,15 +466,14 @@ namespace NNmarket
         /// Reads line 1 as the buy profile, every field of it. The reader is read to the end and
         /// not closed.
         /// </summary>
-        public static List<double> WczytajProfilKup(StreamReader srImput, FileStream fsOutput)
+        public static List<double> WczytajProfilKup(StreamReader srInput, FileStream fsInput)
         {
             List<double> Lista = new List<double>();
             int iter = 0;
             string linia;
-            while ((linia = srImput.ReadLine()) != null)
+            while ((linia = srInput.ReadLine()) != null)
             {
-                String str = linia ?? "";
-                String[] parts = Regex.Split(str, ";");
+                String[] parts = Regex.Split(linia, ";");
                 if (iter == 0)
                 {
                     for (int i = 0; i < parts.Length; i++)
@@ -495,15 +493,14 @@ namespace NNmarket
         /// <summary>
         /// Reads line 2 as the sell profile in the same way as the buy reader.
         /// </summary>
-        public static List<double> WczytajProfilSprzedaj(StreamReader srImput, FileStream fsOutput)
+        public static List<double> WczytajProfilSprzedaj(StreamReader srInput, FileStream fsInput)
         {
             List<double> Lista = new List<double>();
             int iter = 0;
             string linia;
-            while ((linia = srImput.ReadLine()) != null)
+            while ((linia = srInput.ReadLine()) != null)
             {
-                String str = linia ?? "";
-                String[] parts = Regex.Split(str, ";");
+                String[] parts = Regex.Split(linia, ";");
                 if (iter == 1)
                 {
                     for (int i = 0; i < parts.Length; i++)
@@ -607,15 +604,14 @@ namespace NNmarket
         /// <summary>
         /// Parses line 1 as integers: the layer count followed by the neuron counts.
         /// </summary>
-        public static List<int> WczytajSiecParametry(StreamReader srImput, FileStream fsOutput)
+        public static List<int> WczytajSiecParametry(StreamReader srInput, FileStream fsInput)
         {
             List<int> Lista = new List<int>();
             int iter = 0;
             string linia;
-            while ((linia = srImput.ReadLine()) != null)
+            while ((linia = srInput.ReadLine()) != null)
             {
-                String str = linia ?? "";
-                String[] parts = Regex.Split(str, ";");
+                String[] parts = Regex.Split(linia, ";");
                 if (iter == 0)
                 {
                     for (int i = 0; i < parts.Length; i++)
@@ -634,15 +630,14 @@ namespace NNmarket
         /// <summary>
         /// Returns the input names from line 2.
         /// </summary>
-        public static List<string> WczytajSiecNazwyWejsc(StreamReader srImput, FileStream fsOutput)
+        public static List<string> WczytajSiecNazwyWejsc(StreamReader srInput, FileStream fsInput)
         {
             List<string> Lista = new List<string>();
             int iter = 0;
             string linia;
-            while ((linia = srImput.ReadLine()) != null)
+            while ((linia = srInput.ReadLine()) != null)
             {
-                String str = linia ?? "";
-                String[] parts = Regex.Split(str, ";");
+                String[] parts = Regex.Split(linia, ";");
                 if (iter == 1)
                 {
                     for (int i = 0; i < parts.Length; i++)
@@ -662,17 +657,16 @@ namespace NNmarket
         /// Takes lines 2 to IleNeuronów+2, one weight row per line. The range is inclusive at both
         /// ends, so it returns IleNeuronów+1 rows, and with IleNeuronów 3 it reads lines 2 to 5.
         /// </summary>
-        public static List<double[]> WczytajSiecParametry1Warstwa(StreamReader srImput, FileStream fsOutput,int IleNeuronów)
+        public static List<double[]> WczytajSiecParametry1Warstwa(StreamReader srInput, FileStream fsInput,int IleNeuronów)
         {
             List<double[]> Lista = new List<double[]>();
             int iter = 0;
             string linia;
-            while ((linia = srImput.ReadLine()) != null)
+            while ((linia = srInput.ReadLine()) != null)
             {
                 if (iter > 1 && iter <= IleNeuronów + 2)
                 {
-                    String str = linia ?? "";
-                    String[] parts = Regex.Split(str, ";");
+                    String[] parts = Regex.Split(linia, ";");
 
                     double[] par = new double[parts.Length];
                     for (int i = 0; i < parts.Length; i++)
@@ -693,17 +687,16 @@ namespace NNmarket
         /// Takes lines start+3 to koniec+3. The offset is one more than for the first layer, and
         /// the caller picks start and koniec to match the rows written before.
         /// </summary>
-        public static List<double[]> WczytajSiecParametry2Warstwa(StreamReader srImput, FileStream fsOutput, int start, int koniec)
+        public static List<double[]> WczytajSiecParametry2Warstwa(StreamReader srInput, FileStream fsInput, int start, int koniec)
         {
             List<double[]> Lista = new List<double[]>();
             int iter = 0;
             string linia;
-            while ((linia = srImput.ReadLine()) != null)
+            while ((linia = srInput.ReadLine()) != null)
             {
                 if (iter > start +2 && iter <= koniec + 3)
                 {
-                    String str = linia ?? "";
-                    String[] parts = Regex.Split(str, ";");
+                    String[] parts = Regex.Split(linia, ";");
 
                     double[] par = new double[parts.Length];
                     for (int i = 0; i < parts.Length; i++)
@@ -724,17 +717,16 @@ namespace NNmarket
         /// <summary>
         /// Takes lines start+4 to koniec+4, shifted one further than the second layer.
         /// </summary>
-        public static List<double[]> WczytajSiecParametry3Warstwa(StreamReader srImput, FileStream fsOutput, int start, int koniec)
+        public static List<double[]> WczytajSiecParametry3Warstwa(StreamReader srInput, FileStream fsInput, int start, int koniec)
         {
             List<double[]> Lista = new List<double[]>();
             int iter = 0;
             string linia;
-            while ((linia = srImput.ReadLine()) != null)
+            while ((linia = srInput.ReadLine()) != null)
             {
                 if (iter > start +3 && iter <= koniec +4)
                 {
-                    String str = linia ?? "";
-                    String[] parts = Regex.Split(str, ";");
+                    String[] parts = Regex.Split(linia, ";");
 
                     double[] par = new double[parts.Length];
                     for (int i = 0; i < parts.Length; i++)
