@@ -46,15 +46,12 @@ namespace NNmarket
                    // Сообщаем контролу, что его значения изменились
                    this.zedBladSieci2.AxisChange();
                    LineItem myCurve1, myCurve2;
-                   System.Drawing.Color myColor1, myColor2;
-                   myColor1 = Color.Tomato;
-                   myCurve1 = myPane.AddCurve("Błąd sieci", indices, errorList, myColor1, SymbolType.None);
+                   myCurve1 = myPane.AddCurve("Błąd sieci", indices, errorList, Color.Tomato, SymbolType.None);
                    myCurve1.Line.Width = 1.5f;
-                   myColor2 = Color.Black;
-                   myCurve2 = myPane.AddCurve("Błąd sieci test", indices, errorListtest, myColor2, SymbolType.None);
+                   myCurve2 = myPane.AddCurve("Błąd sieci test", indices, errorListtest, Color.Black, SymbolType.None);
                    myCurve2.Line.Width = 1.5f;
 
-                  // Обновл¤ем график
+                  // Обновляем график
                   zedBladSieci2.Invalidate();
                   zedBladSieci2.Refresh();
                   zedBladSieci2.Invalidate();

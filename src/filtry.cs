@@ -13,7 +13,7 @@ namespace NNmarket
             double[] signals = new double[TablicaSygnalow.Length];
             for (int i = 0; i < TablicaSygnalow.Length; i = i + 1)
             {
-                 signals [i] = TablicaSygnalow [i];
+                signals[i] = TablicaSygnalow[i];
                 if (TablicaSygnalow[i] == -1)
                 {
                     signals[i] = 0;
