@@ -1547,7 +1547,6 @@ namespace NNmarket
         private void btnUcz_Click(object sender, EventArgs e)
         {
             txtInfo.Text = "";
-            txtInfo.Text = "";
             // Training needs at least one input series. Both neuron counts must be non-zero even
             // for one hidden layer, because the second box is parsed too.
             if (TabliceWejcie.Count == 0)
